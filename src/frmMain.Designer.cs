@@ -69,6 +69,7 @@ namespace Image2Icon3
             this.lstBMPs.SelectedIndexChanged += new System.EventHandler(this.lstBMPs_SelectedIndexChanged);
             this.lstBMPs.Enter += new System.EventHandler(this.lstBMPs_SelectedIndexChanged);
             this.lstBMPs.DragDrop += new System.Windows.Forms.DragEventHandler(this.lstBMPs_DragDrop);
+            this.lstBMPs.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstBMPs_DragEnter);
             // 
             // btnAdd
             // 

@@ -35,70 +35,76 @@ namespace Image2Icon3
             DialogResult result = OpenDialog.ShowDialog();
 
             if (result == DialogResult.OK)
+                AddImages(OpenDialog.FileNames);
+        }
+
+        //
+        // Loads each file into Images and the list, for Add and for files dropped on the list
+        //
+        private void AddImages(string[] FileNames)
+        {
+            for (int i = 0; i < FileNames.Length; i++)
             {
-                for (int i = 0; i < OpenDialog.FileNames.Length; i++)
+                ImageData NewImage = new ImageData();
+
+                //Load Image
+                try
                 {
-                    ImageData NewImage = new ImageData();
-
-                    //Load Image
-                    try
-                    {
-                        NewImage.IMG = Image.FromFile(OpenDialog.FileNames[i]);
-                    }
-                    catch
-                    {
-                        MessageBox.Show("Couldn't Open File " + OpenDialog.FileNames[i], "Invalid File", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        continue;
-                    }
-
-                    //File path and name
-                    NewImage.FilePath = OpenDialog.FileNames[i];
-                    // Takes the text after the last backslash; with no backslash, LastIndexOf
-                    // gives -1 and the whole path is kept.
-                    NewImage.FileName = OpenDialog.FileNames[i].Substring(OpenDialog.FileNames[i].LastIndexOf("\\") + 1);
-
-                    //check for duplicates
-                    bool Duplicate = false;
-                    foreach (ImageData IMG in Images.Values)
-                    {
-                        // Names are compared without case, so images from different folders
-                        // sharing a name cannot both be loaded, because the dictionary key would
-                        // clash.
-                        if (IMG.FileName.ToLower() == NewImage.FileName.ToLower())
-                        {
-                            MessageBox.Show(NewImage.FileName + " Already Exists!", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            Duplicate = true;
-                            break;
-                        }
-                    }
-                    if (Duplicate)
-                        continue;
-
-                    //Image Size
-                    foreach (RadioButton RadioItem in grpSize.Controls)
-                        if (RadioItem.Checked)
-                            NewImage.IconHeight = NewImage.IconWidth = Convert.ToInt32((string)RadioItem.Tag);
-
-                    //Transparent Color
-                    NewImage.TransColor = lblTransColor.BackColor;
-                    // The label text doubles as state: "NONE" means no transparency and "???"
-                    // means the selection had mixed colours, and neither is copied to a new image.
-                    if (lblTransColor.Text == "NONE" || lblTransColor.Text == "???")
-                        NewImage.bTransColor = false;
-                    else NewImage.bTransColor = true;
-
-                    //Store image data
-                    Images.Add(NewImage.FileName, NewImage);
-
-                    //Load Large Image
-                    LargeIcons.Images.Add(NewImage.IMG);
-                    // Set again after each add so the ListView picks up the shared list; the item
-                    // index below relies on the new image being last.
-                    lstBMPs.LargeImageList = LargeIcons;
-
-                    //Add ListView Item
-                    lstBMPs.Items.Add(new ListViewItem(NewImage.FileName, LargeIcons.Images.Count - 1));
+                    NewImage.IMG = Image.FromFile(FileNames[i]);
                 }
+                catch
+                {
+                    MessageBox.Show("Couldn't Open File " + FileNames[i], "Invalid File", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    continue;
+                }
+
+                //File path and name
+                NewImage.FilePath = FileNames[i];
+                // Takes the text after the last backslash or slash, so the name is the file's
+                // own on Windows and under Mono alike.
+                NewImage.FileName = FileNames[i].Substring(FileNames[i].LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+
+                //check for duplicates
+                bool Duplicate = false;
+                foreach (ImageData IMG in Images.Values)
+                {
+                    // Names are compared without case, so images from different folders
+                    // sharing a name cannot both be loaded, because the dictionary key would
+                    // clash.
+                    if (IMG.FileName.ToLower() == NewImage.FileName.ToLower())
+                    {
+                        MessageBox.Show(NewImage.FileName + " Already Exists!", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        Duplicate = true;
+                        break;
+                    }
+                }
+                if (Duplicate)
+                    continue;
+
+                //Image Size
+                foreach (RadioButton RadioItem in grpSize.Controls)
+                    if (RadioItem.Checked)
+                        NewImage.IconHeight = NewImage.IconWidth = Convert.ToInt32((string)RadioItem.Tag);
+
+                //Transparent Color
+                NewImage.TransColor = lblTransColor.BackColor;
+                // The label text doubles as state: "NONE" means no transparency and "???"
+                // means the selection had mixed colours, and neither is copied to a new image.
+                if (lblTransColor.Text == "NONE" || lblTransColor.Text == "???")
+                    NewImage.bTransColor = false;
+                else NewImage.bTransColor = true;
+
+                //Store image data
+                Images.Add(NewImage.FileName, NewImage);
+
+                //Load Large Image
+                LargeIcons.Images.Add(NewImage.IMG);
+                // Set again after each add so the ListView picks up the shared list; the item
+                // index below relies on the new image being last.
+                lstBMPs.LargeImageList = LargeIcons;
+
+                //Add ListView Item
+                lstBMPs.Items.Add(new ListViewItem(NewImage.FileName, LargeIcons.Images.Count - 1));
             }
         }
 
@@ -339,7 +345,13 @@ namespace Image2Icon3
         //
         private void lstBMPs_DragDrop(object sender, DragEventArgs e)
         {
-            
+            AddImages((string[])e.Data.GetData(DataFormats.FileDrop));
+        }
+
+        private void lstBMPs_DragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                e.Effect = DragDropEffects.Copy;
         }
 
         //
