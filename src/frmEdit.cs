@@ -76,7 +76,7 @@ namespace Image2Icon3
 
         private void RotateFlipImage(RotateFlipType Type)
         {
-            Bitmap Result = new Bitmap(picMain.Image);
+            Bitmap Result = (Bitmap)picMain.Image.Clone();
             Result.RotateFlip(Type);
             picMain.Image = Result;
             Selection = Rectangle.Empty;
