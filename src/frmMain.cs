@@ -74,6 +74,7 @@ namespace Image2Icon3
                     if (IMG.FileName.ToLower() == NewImage.FileName.ToLower())
                     {
                         MessageBox.Show(NewImage.FileName + " Already Exists!", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        NewImage.IMG.Dispose();
                         Duplicate = true;
                         break;
                     }
@@ -154,18 +155,22 @@ namespace Image2Icon3
                 Graphics g = Graphics.FromImage(Aux);
                 g.DrawLine(Pens.LightGray, new Point(0, 0), new Point(lblTransColor.Width, lblTransColor.Height));
                 g.DrawLine(Pens.LightGray, new Point(0, lblTransColor.Height), new Point(lblTransColor.Width, 0));
+                g.Dispose();
+                lblTransColor.Image?.Dispose();
                 lblTransColor.Image = Aux;
             }
             else if (SimilarColors)
             {
                 lblTransColor.Text = "";
                 lblTransColor.BackColor = TransparentColor;
+                lblTransColor.Image?.Dispose();
                 lblTransColor.Image = null;
             }
             else
             {
                 lblTransColor.Text = "???";
                 lblTransColor.BackColor = Color.White;
+                lblTransColor.Image?.Dispose();
                 lblTransColor.Image = null;
             }
 
@@ -208,6 +213,7 @@ namespace Image2Icon3
             {
                 // The item's text is the dictionary key, so the entry is removed before the item
                 // leaves the list.
+                Images[image.Text].IMG.Dispose();
                 Images.Remove(image.Text);
                 lstBMPs.Items.Remove(image);
             }
@@ -246,6 +252,8 @@ namespace Image2Icon3
             Graphics g = Graphics.FromImage(Aux);
             g.DrawLine(Pens.LightGray, new Point(0, 0), new Point(lblTransColor.Width, lblTransColor.Height));
             g.DrawLine(Pens.LightGray, new Point(0, lblTransColor.Height), new Point(lblTransColor.Width, 0));
+            g.Dispose();
+            lblTransColor.Image?.Dispose();
             lblTransColor.Image = Aux;
 
             // The label is updated even with nothing selected, so new images added later take "no
@@ -273,6 +281,7 @@ namespace Image2Icon3
             {
                 lblTransColor.BackColor = ShowColors.Color;
                 lblTransColor.Text = "";
+                lblTransColor.Image?.Dispose();
                 lblTransColor.Image = null;
             }
 
@@ -301,6 +310,7 @@ namespace Image2Icon3
             {
                 lblTransColor.BackColor = ShowPick.lblTransColor.BackColor;
                 lblTransColor.Text = "";
+                lblTransColor.Image?.Dispose();
                 lblTransColor.Image = null;
             }
             else
@@ -328,6 +338,7 @@ namespace Image2Icon3
 
             if (frmEdit.ShowDialog() == DialogResult.OK)
             {
+                Images[lstBMPs.SelectedItems[0].Text].IMG.Dispose();
                 Images[lstBMPs.SelectedItems[0].Text].IMG = frmEdit.picMain.Image;
 
                 //Update large icon
@@ -411,6 +422,7 @@ namespace Image2Icon3
                 catch
                 {
                     MessageBox.Show("Couldn't Write in the specified Directory!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    resized.Dispose();
                     progressMain.Visible = false;
                     this.Enabled = true;
                     return;
@@ -427,6 +439,7 @@ namespace Image2Icon3
 
                 fs.Flush();
                 fs.Close();
+                resized.Dispose();
 
                 //move progress bar
                 progressMain.Value = i++;
@@ -442,6 +455,8 @@ namespace Image2Icon3
             // The list is detached before its images are cleared.
             lstBMPs.LargeImageList = null;
             LargeIcons.Images.Clear();
+            foreach (var IMG in Images.Values)
+                IMG.IMG.Dispose();
             Images.Clear();
 
             //Hide progress bar

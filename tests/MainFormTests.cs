@@ -109,8 +109,12 @@ namespace Image2Icon3.Tests
         {
             Drop(SaveImage("a.png"), SaveImage("b.png"), SaveImage("c.png"));
             Select(0, 2);
+            Image removed = Images["a.png"].IMG;
 
             FormAccess.Raise(Form, "btnRemove_Click", EventArgs.Empty);
+
+            // The removed image is released, so its file is no longer held open.
+            Assert.Throws<ArgumentException>(() => removed.Width);
 
             Assert.Equal("b.png", Assert.Single(List.Items.Cast<ListViewItem>()).Text);
             Assert.Equal(new[] { "b.png" }, new List<string>(Images.Keys));
@@ -137,8 +141,13 @@ namespace Image2Icon3.Tests
             Select(0);
 
             FormAccess.Raise(Form, "btnTransNone_Click", EventArgs.Empty);
+            Image crossed = ColorBox.Image;
             List.SelectedIndices.Clear();
+            FormAccess.Raise(Form, "btnTransNone_Click", EventArgs.Empty);
             Drop(SaveImage("c.png"));
+
+            // The colour box's replaced cross is released, not left for the collector.
+            Assert.Throws<ArgumentException>(() => crossed.Width);
 
             Assert.Equal("NONE", ColorBox.Text);
             Assert.False(Images["a.png"].bTransColor);
