@@ -66,12 +66,12 @@ namespace Image2Icon3
 
                 //check for duplicates
                 bool Duplicate = false;
-                foreach (ImageData IMG in Images.Values)
+                foreach (ImageData StoredImage in Images.Values)
                 {
                     // Names are compared without case, so images from different folders
                     // sharing a name cannot both be loaded, because the dictionary key would
                     // clash.
-                    if (IMG.FileName.ToLower() == NewImage.FileName.ToLower())
+                    if (StoredImage.FileName.ToLower() == NewImage.FileName.ToLower())
                     {
                         MessageBox.Show(NewImage.FileName + " Already Exists!", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         NewImage.IMG.Dispose();
@@ -188,16 +188,16 @@ namespace Image2Icon3
             {
                 // Clearing every radio button shows mixed sizes. The CheckedChanged handler
                 // ignores unchecks, so no image's size changes here.
-                foreach (RadioButton smth in grpSize.Controls)
-                    smth.Checked = false;
+                foreach (RadioButton RadioItem in grpSize.Controls)
+                    RadioItem.Checked = false;
             }
             else
             {
                 // Checking the matching button fires radioSize_CheckedChanged, which writes that
                 // same size back to every selected image.
-                foreach (RadioButton smth in grpSize.Controls)
-                    if (Convert.ToInt32((string)smth.Tag) == IconSize)
-                        smth.Checked = true;
+                foreach (RadioButton RadioItem in grpSize.Controls)
+                    if (Convert.ToInt32((string)RadioItem.Tag) == IconSize)
+                        RadioItem.Checked = true;
             }
         }
 
@@ -334,15 +334,15 @@ namespace Image2Icon3
         private void btnEdit_Click(object sender, EventArgs e)
         {
             // The editor receives a copy, so cancelling leaves the stored image unchanged.
-            frmEdit frmEdit = new frmEdit((Image)Images[lstBMPs.SelectedItems[0].Text].IMG.Clone());
+            frmEdit ShowEdit = new frmEdit((Image)Images[lstBMPs.SelectedItems[0].Text].IMG.Clone());
 
-            if (frmEdit.ShowDialog() == DialogResult.OK)
+            if (ShowEdit.ShowDialog() == DialogResult.OK)
             {
                 Images[lstBMPs.SelectedItems[0].Text].IMG.Dispose();
-                Images[lstBMPs.SelectedItems[0].Text].IMG = frmEdit.picMain.Image;
+                Images[lstBMPs.SelectedItems[0].Text].IMG = ShowEdit.picMain.Image;
 
                 //Update large icon
-                LargeIcons.Images.Add(frmEdit.picMain.Image);
+                LargeIcons.Images.Add(ShowEdit.picMain.Image);
                 lstBMPs.LargeImageList = LargeIcons;
                 // Points the item at the new thumbnail, which was appended as the last entry.
                 lstBMPs.SelectedItems[0].ImageIndex = LargeIcons.Images.Count - 1;
@@ -397,26 +397,26 @@ namespace Image2Icon3
             System.IO.FileStream fs;
 
             //Process all images
-            foreach (var IMG in Images.Values)
+            foreach (var StoredImage in Images.Values)
             {
                 // Works on the stored image itself, so MakeTransparent below changes the image
                 // kept in Images as well as the one written out.
-                original = (Bitmap)IMG.IMG;
+                original = (Bitmap)StoredImage.IMG;
 
                 //Make transparent
-                if (IMG.bTransColor)
-                    original.MakeTransparent(IMG.TransColor);
+                if (StoredImage.bTransColor)
+                    original.MakeTransparent(StoredImage.TransColor);
 
                 // Scales to the chosen square size with no regard for aspect ratio; a 300x150
                 // picture chosen at 32 becomes 32x32.
-                resized = (Bitmap)original.GetThumbnailImage(IMG.IconWidth, IMG.IconHeight, null, IntPtr.Zero);
+                resized = (Bitmap)original.GetThumbnailImage(StoredImage.IconWidth, StoredImage.IconHeight, null, IntPtr.Zero);
 
                 //Create icon
                 try
                 {
                     // The output name keeps the source extension, so "logo.png" is written as
                     // "logo.png.ico". FileMode.Create overwrites an existing file of that name.
-                    fs = new System.IO.FileStream(OutputDir + "\\" + IMG.FileName + ".ico", System.IO.FileMode.Create,
+                    fs = new System.IO.FileStream(OutputDir + "\\" + StoredImage.FileName + ".ico", System.IO.FileMode.Create,
                                                                         System.IO.FileAccess.Write);
                 }
                 catch
@@ -432,9 +432,9 @@ namespace Image2Icon3
                 // entry, then the bitmap info header, colour (XOR) data and mask (AND) data, in
                 // the order the file is read back.
                 IconFormat.WriteIconFileHeader(fs, 1);
-                IconFormat.WriteDirectory(fs, IMG.IconWidth, IMG.IconHeight, 32);
-                IconFormat.WriteInfoHeader(fs, IMG.IconWidth, IMG.IconHeight, 32);
-                IconFormat.WriteXORBitmap(fs, resized, IMG.TransColor, false);
+                IconFormat.WriteDirectory(fs, StoredImage.IconWidth, StoredImage.IconHeight, 32);
+                IconFormat.WriteInfoHeader(fs, StoredImage.IconWidth, StoredImage.IconHeight, 32);
+                IconFormat.WriteXORBitmap(fs, resized, StoredImage.TransColor, false);
                 IconFormat.WriteANDBitmap(fs, resized);
 
                 fs.Flush();
@@ -455,8 +455,8 @@ namespace Image2Icon3
             // The list is detached before its images are cleared.
             lstBMPs.LargeImageList = null;
             LargeIcons.Images.Clear();
-            foreach (var IMG in Images.Values)
-                IMG.IMG.Dispose();
+            foreach (var StoredImage in Images.Values)
+                StoredImage.IMG.Dispose();
             Images.Clear();
 
             //Hide progress bar
